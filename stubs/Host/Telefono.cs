@@ -22,6 +22,7 @@ namespace FifaCelebrations.Host
         static Telefono actual;
 
         readonly Queue<Action> cola = new Queue<Action>();
+        // Keeps each timer alive until it has ended.
         readonly List<Timer> temporizadores = new List<Timer>();
         readonly HashSet<VideoPlayer> reproductores = new HashSet<VideoPlayer>();
         readonly HashSet<NavigationPage> navegaciones = new HashSet<NavigationPage>();
@@ -71,7 +72,7 @@ namespace FifaCelebrations.Host
             {
                 var respuesta = alerta;
                 alerta = null;
-                respuesta.SetResult(respuesta.Accept != null && (palabras.Last() == "1" || linea.Equals(respuesta.Accept, StringComparison.OrdinalIgnoreCase)));
+                respuesta.SetResult(respuesta.Accept != null && palabras.Last() == "1");
             }
             else if (palabras[0] == "tap" && int.TryParse(palabras.Last(), out int numero) && numero >= 1 && numero <= tocables.Count)
             {
@@ -98,7 +99,7 @@ namespace FifaCelebrations.Host
         /// Runs what is queued until nothing is left and no one-shot timer is still to fire,
         /// raising Appearing and Disappearing and showing the screen each time the app is idle.
         /// </summary>
-        public void EsperarReposo()
+        void EsperarReposo()
         {
             while (true)
             {
