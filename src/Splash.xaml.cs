@@ -18,9 +18,13 @@ namespace FifaCelebrations
         /// </summary>
         IAdInterstitial adInterstitial;
         /// <summary>
+        /// Set when the button opens the main list, so that the timer does not push a second one.
+        /// </summary>
+        bool mainAbierta;
+        /// <summary>
         /// Builds the catalogue, starts the three file loads, and opens the main list one second
-        /// later. None of the loads is awaited, so the timer below does not wait for them to
-        /// finish.
+        /// later unless the button has already opened it. None of the loads is awaited, so the
+        /// timer below does not wait for them to finish.
         /// </summary>
         public Splash ()
 		{
@@ -53,6 +57,8 @@ namespace FifaCelebrations
                 // thread the timer tick arrives on.
                 Device.BeginInvokeOnMainThread(async () =>
                 {
+                    if (mainAbierta)
+                        return;
                     // Pushed modally, so the splash stays underneath in the modal stack rather
                     // than being replaced.
                     await Navigation.PushModalAsync(new Main_Celebraciones());
@@ -70,6 +76,7 @@ namespace FifaCelebrations
         /// </summary>
         private async void Button_Clicked(object sender, EventArgs e)
         {
+            mainAbierta = true;
             if (PonerPublicidad())
             {
                 adInterstitial.ShowAd();
