@@ -31,7 +31,6 @@ namespace FifaCelebrations
             this.color_ps.BorderColor = color;
             this.color_xb.BorderColor = color;
             celebracion_update = celebraciones;
-            List<Models.Celebraciones> c1 = AppSettings.getLista();
             // The resources are located through the assembly that holds TranslateExtension, which
             // is where AppResources lives.
             var manager = new System.Resources.ResourceManager("FifaCelebrations.ResourcesDiccionario.AppResources", typeof(MarkupExtensions.TranslateExtension).GetTypeInfo().Assembly);
@@ -45,8 +44,6 @@ namespace FifaCelebrations
             }
 
 
-            int id_cel = celebraciones.IdCelebracion;
-            var celebracionesconid = c1.Where(cel => cel.IdCelebracion == id_cel).ToList();
             // The two favourite buttons overlap in the same cell, and whichever is visible shows
             // the current state. Favorites1 marks a celebration that is already a favourite.
             if (celebraciones.Favorito)
