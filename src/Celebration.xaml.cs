@@ -57,15 +57,15 @@ namespace FifaCelebrations
             // "hold,l1,press,x" shows HOLD with l1.png, then PRESS with x.png. At least two
             // entries are required or indexing throws.
             var acciones = celebraciones.Movimientos.Split(',');
-            accion_1.Text = manager.GetString((acciones[0].ToString().ToUpper()));
+            accion_1.Text = manager.GetString(acciones[0].ToUpper());
             // The PlayStation image is set before the switch, because the switch overwrites the
             // entry with the Xbox name that is read later for xbox_boton_1. Reordering these would
             // show Xbox buttons in the PlayStation row.
-            boton_1.Source = acciones[1].ToString() + ".png";
+            boton_1.Source = acciones[1] + ".png";
             // This maps PlayStation buttons to Xbox image names, so "l1" becomes "lb" and "x"
             // becomes "a". Unknown names pass through unchanged, so both rows share the same
             // image.
-            switch (acciones[1].ToString())
+            switch (acciones[1])
             {
                 case "x":
                     acciones[1] = "a";
@@ -99,18 +99,18 @@ namespace FifaCelebrations
             {
                 if (acciones.Length > 2)
                 {
-                    accion_2.Text = manager.GetString(acciones[2].ToString().ToUpper());
+                    accion_2.Text = manager.GetString(acciones[2].ToUpper());
                 }
             }
             else
             {
                 if (acciones.Length > 2)
                 {
-                    accion_2.Text = manager.GetString(acciones[2].ToString().ToUpper());
+                    accion_2.Text = manager.GetString(acciones[2].ToUpper());
                     // Once more than two entries exist, a fourth entry is assumed, so a
                     // three-entry list throws here.
-                    boton_2.Source = acciones[3].ToString() + ".png";
-                    switch (acciones[3].ToString())
+                    boton_2.Source = acciones[3] + ".png";
+                    switch (acciones[3])
                     {
                         case "x":
                             acciones[3] = "a";
@@ -142,20 +142,20 @@ namespace FifaCelebrations
                 }
             }
             // This reads acciones[1] after the rewrite above, so it gets the Xbox image name.
-            xbox_accion_1.Text = manager.GetString(acciones[0].ToString().ToUpper());
-            xbox_boton_1.Source = acciones[1].ToString() + ".png";
+            xbox_accion_1.Text = manager.GetString(acciones[0].ToUpper());
+            xbox_boton_1.Source = acciones[1] + ".png";
             if (celebraciones.Tipo != 1)
             {
                 if (acciones.Length > 2)
                 {
-                    xbox_accion_2.Text = manager.GetString(acciones[2].ToString().ToUpper());
-                    xbox_boton_2.Source = acciones[3].ToString() + ".png";
+                    xbox_accion_2.Text = manager.GetString(acciones[2].ToUpper());
+                    xbox_boton_2.Source = acciones[3] + ".png";
                     // A fifth entry is a third button with no action label of its own. Its
                     // PlayStation image is taken before the rewrite and its Xbox image after it.
                     if (acciones.Count() > 4)
                     {
-                        boton_3.Source = acciones[4].ToString() + ".png";
-                        switch (acciones[4].ToString())
+                        boton_3.Source = acciones[4] + ".png";
+                        switch (acciones[4])
                         {
                             case "x":
                                 acciones[4] = "a";
@@ -184,7 +184,7 @@ namespace FifaCelebrations
                             default:
                                 break;
                         }
-                        xbox_boton_3.Source = acciones[4].ToString() + ".png";
+                        xbox_boton_3.Source = acciones[4] + ".png";
                     }
                     else
                     {
@@ -198,7 +198,7 @@ namespace FifaCelebrations
             {
                 if (acciones.Length > 2)
                 {
-                    xbox_accion_2.Text = manager.GetString(acciones[2].ToString().ToUpper());
+                    xbox_accion_2.Text = manager.GetString(acciones[2].ToUpper());
                 }
             }
 
