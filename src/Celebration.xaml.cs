@@ -263,7 +263,7 @@ namespace FifaCelebrations
             // and 7 is saved as "3,7", and an empty list as an empty file.
             var folder = await PCLStorage.FileSystem.Current.LocalStorage.CreateFolderAsync("CelebrationsFolder", PCLStorage.CreationCollisionOption.OpenIfExists);
             var file = await folder.CreateFileAsync("CelebrationsFav.txt", PCLStorage.CreationCollisionOption.ReplaceExisting);
-            string valor1 = String.Join(",", AppSettings.celebracionesFavList); await file.WriteAllTextAsync(valor1);
+            await file.WriteAllTextAsync(String.Join(",", AppSettings.celebracionesFavList));
         }
     }
 }

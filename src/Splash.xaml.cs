@@ -388,8 +388,7 @@ namespace FifaCelebrations
 
             // The finished list is passed to AppSettings, and this method keeps no reference to
             // it.
-            AppSettings appS = new AppSettings();
-            appS.RellenarListaIncial(listaCel);
+            new AppSettings().RellenarListaIncial(listaCel);
         }
 
         /// <summary>
@@ -703,8 +702,7 @@ namespace FifaCelebrations
 
             // After this returns, CreateCelebracionesAsync reads the list back through
             // AppSettings.getLista() to apply the saved favourites.
-            AppSettings appS = new AppSettings();
-            appS.RellenarListaIncial(listaCel);
+            new AppSettings().RellenarListaIncial(listaCel);
         }
     }
 }
